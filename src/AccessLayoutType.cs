@@ -1,0 +1,46 @@
+/// <summary>
+/// Kinds of layout element; values are explicit so stored numbers keep their meaning when members
+/// are added.
+/// </summary>
+public enum AccessLayoutType
+{
+	GUI = 0,
+	Panel = 1,
+	StylePanel = 2,
+	Table = 3,
+	Column = 4,
+	Row = 5,
+	Cell = 6,
+	SlidePanel = 7,
+	SlidePanelArea = 8,
+	SlidePage = 9,
+	ScrollPanel = 10,
+	ScrollArea = 11,
+	ElasticPanel = 12,
+	ElasticPanelArea = 13,
+	ScrollView = 14,
+	HScrollbar = 15,
+	HScrollbarLButton = 16,
+	HScrollbarRButton = 17,
+	HScrollbarArea = 18,
+	HScrollbarHandle = 19,
+	VScrollbar = 20,
+	VScrollbarUButton = 21,
+	VScrollbarDButton = 22,
+	VScrollbarArea = 23,
+	VScrollbarHandle = 24,
+	Joystick = 25,
+	Text = 26,
+	TextInput = 27,
+	Label = 28,
+	TextField = 29,
+	Image = 30,
+	Button = 31,
+	Checkbox = 32,
+	CheckButton = 33,
+	List = 34,
+	ListItem = 35,
+	Combobox = 36,
+	Map = 37,
+	Custom = 38
+}

@@ -1,0 +1,9 @@
+/// <summary>
+/// View lifecycle: load, unload and refresh with a flag.
+/// </summary>
+public interface UIView
+{
+	void LoadView();
+	void UnLoadView();
+	void UpdateUI(bool tf);
+}
