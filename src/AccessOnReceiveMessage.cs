@@ -1,6 +1,7 @@
 using UnityEngine;
 using ACCESS.Message;
 using ACCESS.Attributes;
+using ACCESS.Extenders;
 using System.Collections.Generic;
 
 [Group("Messages")]
