@@ -23,6 +23,7 @@ namespace UnityEngine
         {
             IncludeFields = true,
             WriteIndented = true,
+            Encoder = System.Text.Encodings.Web.JavaScriptEncoder.UnsafeRelaxedJsonEscaping,
             Converters = { new JsonStringEnumConverter() },
             TypeInfoResolver = new DefaultJsonTypeInfoResolver
             {
@@ -64,6 +65,11 @@ namespace UnityEngine
             obj.name = Path.GetFileNameWithoutExtension(file);
             loaded[file] = obj;
             return obj;
+        }
+
+        internal static Object Copy(Object obj)
+        {
+            return (Object)JsonSerializer.Deserialize(JsonSerializer.Serialize(obj, obj.GetType(), options), obj.GetType(), options);
         }
 
         internal static void Write(string file, Object obj)

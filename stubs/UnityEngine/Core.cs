@@ -103,6 +103,14 @@ namespace UnityEngine
 
     public class ScriptableObject : Object
     {
+        // A copy of its serialized fields, not shared lists, as the engine's clone gives.
+        internal override Object CloneObject()
+        {
+            var copy = AssetFiles.Copy(this);
+            copy.name = name + "(Clone)";
+            return copy;
+        }
+
         public static T CreateInstance<T>() where T : ScriptableObject, new()
         {
             return new T();
@@ -235,7 +243,7 @@ namespace UnityEngine
                 return;
             foreach (var c in components.ToArray())
                 if (c is MonoBehaviour mb && !mb.destroyed)
-                    mb.CallMethod(methodName, value);
+                    MonoBehaviour.Guard(() => mb.CallMethod(methodName, value));
         }
 
         public static GameObject Find(string name)
@@ -464,9 +472,22 @@ namespace UnityEngine
             return Find(GetType(), method) != null;
         }
 
+        // As in the engine, an exception in a message is logged and the frame goes on.
         internal override void Call(string method)
         {
-            CallMethod(method, null);
+            Guard(() => CallMethod(method, null));
+        }
+
+        internal static void Guard(Action action)
+        {
+            try
+            {
+                action();
+            }
+            catch (Exception e)
+            {
+                Debug.LogError(e);
+            }
         }
 
         internal object CallMethod(string method, object value)
@@ -511,7 +532,7 @@ namespace UnityEngine
         {
             foreach (var co in coroutines.ToArray())
                 if (!co.done && Ready(co.waitFor))
-                    Step(co);
+                    Guard(() => Step(co));
             coroutines.RemoveAll(c => c.done);
         }
 

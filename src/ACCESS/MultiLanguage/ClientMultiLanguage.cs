@@ -90,9 +90,20 @@ namespace ACCESS.MultiLanguage
             this.asset = LoadOrCreateAsset();
         }
 
+        /// <summary>
+        /// Loads the asset at assetPath through the editor's asset database, or creates it there with
+        /// no languages.
+        /// </summary>
         private PrefabLanguageService LoadOrCreateAsset()
         {
-            return asset;
+            var loaded = (PrefabLanguageService)UnityEditor.AssetDatabase.LoadAssetAtPath(this.assetPath, typeof(PrefabLanguageService));
+            if (loaded == null)
+            {
+                loaded = ScriptableObject.CreateInstance<PrefabLanguageService>();
+                loaded.languages = new List<SupportLanguages>();
+                UnityEditor.AssetDatabase.CreateAsset(loaded, this.assetPath);
+            }
+            return loaded;
         }
 
 
