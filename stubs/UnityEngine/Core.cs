@@ -122,6 +122,7 @@ namespace UnityEngine
         internal readonly List<Component> components = new List<Component>();
         internal static readonly List<GameObject> all = new List<GameObject>();
         bool active = true;
+        bool asset;
 
         public string tag = "Untagged";
         public int layer;
@@ -147,7 +148,16 @@ namespace UnityEngine
 
         public bool activeInHierarchy
         {
-            get { return active && !destroyed && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); }
+            get { return active && !destroyed && !asset && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); }
+        }
+
+        /// Stand-in only (the host's part): a prefab asset, outside the scene, so it never runs and
+        /// is never found; Instantiate gives a copy in the scene.
+        public static GameObject CreatePrefab(string name)
+        {
+            var prefab = new GameObject(name) { asset = true };
+            all.Remove(prefab);
+            return prefab;
         }
 
         public Renderer renderer { get { return GetComponent<Renderer>(); } }
