@@ -35,8 +35,7 @@ public class DissolverController : MonoBehaviour
 
     IEnumerator showFloors()
     {
-        // Shows the current floor, then each higher one up to destFloor, one every delayTime.
-        floors[currentFloor].Dissolve(true);
+        // Shows each floor above the current one up to destFloor, one every delayTime.
         while (currentFloor != destFloor)
         {
             currentFloor++;

@@ -151,11 +151,15 @@ namespace UnityEditor
     /// The editor's asset database over the same files; "Assets/" is the assets folder.
     public static class AssetDatabase
     {
-        static readonly HashSet<string> created = new HashSet<string>();
+        // Only what went through the database is saved by it.
+        static readonly HashSet<string> tracked = new HashSet<string>();
 
         public static Object LoadAssetAtPath(string assetPath, System.Type type)
         {
-            var obj = AssetFiles.Load(AssetFiles.FullPath(assetPath));
+            string file = AssetFiles.FullPath(assetPath);
+            var obj = AssetFiles.Load(file);
+            if (obj != null)
+                tracked.Add(file);
             return type.IsInstanceOfType(obj) ? obj : null;
         }
 
@@ -165,15 +169,15 @@ namespace UnityEditor
             asset.name = System.IO.Path.GetFileNameWithoutExtension(file);
             AssetFiles.loaded[file] = asset;
             AssetFiles.Write(file, asset);
-            created.Add(file);
+            tracked.Add(file);
         }
 
         /// Writes every asset that has been loaded or created through the database.
         public static void SaveAssets()
         {
-            foreach (var pair in AssetFiles.loaded)
-                if (pair.Value is ScriptableObject && pair.Value)
-                    AssetFiles.Write(pair.Key, pair.Value);
+            foreach (var file in tracked)
+                if (AssetFiles.loaded.TryGetValue(file, out var obj) && obj is ScriptableObject && obj)
+                    AssetFiles.Write(file, obj);
         }
     }
 }

@@ -442,6 +442,7 @@ namespace UnityEngine
         internal readonly Stack<IEnumerator> stack = new Stack<IEnumerator>();
         internal object waitFor;
         internal bool done;
+        internal int frame;
     }
 
     public class YieldInstruction { }
@@ -541,7 +542,8 @@ namespace UnityEngine
         internal void RunCoroutines()
         {
             foreach (var co in coroutines.ToArray())
-                if (!co.done && Ready(co.waitFor))
+                // A coroutine steps at most once a frame, the frame it started included.
+                if (!co.done && co.frame != Time.frameCount && Ready(co.waitFor))
                     Guard(() => Step(co));
             coroutines.RemoveAll(c => c.done);
         }
@@ -559,6 +561,7 @@ namespace UnityEngine
 
         void Step(Coroutine co)
         {
+            co.frame = Time.frameCount;
             while (co.stack.Count > 0 && !co.done)
             {
                 var top = co.stack.Peek();
