@@ -7,14 +7,7 @@ public class LayoutTests : Scene
 
     public LayoutTests()
     {
-        // An orthographic camera of half height 384 on a 768-pixel screen: one world unit a pixel.
-        var cam = Inactive("camera");
-        cam.tag = "MainCamera";
-        var camera = cam.AddComponent<Camera>();
-        camera.orthographic = true;
-        camera.orthographicSize = 384;
-        cam.transform.position = new Vector3(0, 0, -10);
-        cam.SetActive(true);
+        PixelCamera();
         root = Inactive("gui").AddComponent<AccessGuiScript>();
     }
 

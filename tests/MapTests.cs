@@ -15,14 +15,7 @@ public class MapTests : Scene, IDisposable
 
     public MapTests()
     {
-        // One world unit a screen pixel, the map filling the 1024 x 768 screen.
-        var cam = Inactive("camera");
-        cam.tag = "MainCamera";
-        var camera = cam.AddComponent<Camera>();
-        camera.orthographic = true;
-        camera.orthographicSize = 384;
-        cam.transform.position = new Vector3(0, 0, -10);
-        cam.SetActive(true);
+        PixelCamera();
 
         var prefab = GameObject.CreatePrefab("scroll");
         prefab.AddComponent<AccessScrollPanelScript>();

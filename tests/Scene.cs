@@ -25,6 +25,18 @@ public abstract class Scene
         return go;
     }
 
+    /// The main camera, orthographic, of half height 384 on the 768-pixel screen: a world unit a pixel.
+    protected static void PixelCamera()
+    {
+        var cam = Inactive("camera");
+        cam.tag = "MainCamera";
+        var camera = cam.AddComponent<Camera>();
+        camera.orthographic = true;
+        camera.orthographicSize = 384;
+        cam.transform.position = new Vector3(0, 0, -10);
+        cam.SetActive(true);
+    }
+
     /// Sets a private serialized field, as the inspector would.
     protected static void Set(object target, string field, object value)
     {
