@@ -132,6 +132,9 @@ public class ViewerTests : Scene
 
         b.slider.value = 5 / 7f;
         Assert.True(FSMStates.Floor_Level6.IsActive());
+        // The floor already shown is not dissolved in again.
+        Frame();
+        Assert.True(b.floors[3].enabled);
         PlayerLoop.Run(2);
         for (int i = 0; i < 8; i++)
             Assert.Equal(i <= 5, b.floors[i].enabled);
