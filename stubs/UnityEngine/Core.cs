@@ -136,12 +136,6 @@ namespace UnityEngine
             components.Add(new Transform { gameObject = this });
         }
 
-        public GameObject(string name, params Type[] types) : this(name)
-        {
-            foreach (var t in types)
-                AddComponent(t);
-        }
-
         public Transform transform { get { return (Transform)components[0]; } }
         public GameObject gameObject { get { return this; } }
         public bool activeSelf { get { return active; } }
@@ -172,23 +166,21 @@ namespace UnityEngine
             if (value == active)
                 return;
             bool wasActive = activeInHierarchy;
-            if (!value)
-                ForEachInHierarchy(wasActive, c => c.OnLeftHierarchy());
+            if (!value && wasActive)
+                ForEachInHierarchy(c => c.OnLeftHierarchy());
             active = value;
             if (value && activeInHierarchy)
-                ForEachInHierarchy(true, c => c.OnEnteredHierarchy());
+                ForEachInHierarchy(c => c.OnEnteredHierarchy());
         }
 
         // Visits this object and, below it, every child that is active itself.
-        internal void ForEachInHierarchy(bool run, Action<Component> action)
+        internal void ForEachInHierarchy(Action<Component> action)
         {
-            if (!run)
-                return;
             foreach (var c in components.ToArray())
                 action(c);
             foreach (var child in transform.children.ToArray())
                 if (child.gameObject.active)
-                    child.gameObject.ForEachInHierarchy(true, action);
+                    child.gameObject.ForEachInHierarchy(action);
         }
 
         public T AddComponent<T>() where T : Component
@@ -308,7 +300,7 @@ namespace UnityEngine
                             if (f.GetValue(c) is Object o && map.TryGetValue(o, out var mapped))
                                 f.SetValue(c, mapped);
             if (copy.activeInHierarchy)
-                copy.ForEachInHierarchy(true, comp => comp.OnEnteredHierarchy());
+                copy.ForEachInHierarchy(comp => comp.OnEnteredHierarchy());
             return copy;
         }
 
@@ -404,8 +396,6 @@ namespace UnityEngine
             }
         }
 
-        public bool isActiveAndEnabled { get { return isEnabled && gameObject.activeInHierarchy; } }
-
         internal override void OnEnteredHierarchy()
         {
             if (!awoken)
@@ -476,11 +466,6 @@ namespace UnityEngine
                     .FirstOrDefault(x => x.Name == name && x.GetParameters().Length <= 1);
             methods[(type, name)] = m;
             return m;
-        }
-
-        internal bool Has(string method)
-        {
-            return Find(GetType(), method) != null;
         }
 
         // As in the engine, an exception in a message is logged and the frame goes on.
@@ -589,11 +574,6 @@ namespace UnityEngine
             base.OnLeftHierarchy();
             // Deactivating the object ends its coroutines; disabling the behaviour alone does not.
             StopAllCoroutines();
-        }
-
-        public static void print(object message)
-        {
-            Debug.Log(message);
         }
     }
 

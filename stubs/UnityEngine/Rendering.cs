@@ -124,7 +124,6 @@ namespace UnityEngine
         }
 
         public Texture mainTexture { get { return GetTexture("_MainTex"); } set { SetTexture("_MainTex", value); } }
-        public Color color { get { return GetColor("_Color"); } set { SetColor("_Color", value); } }
 
         T Get<T>(string key)
         {
@@ -220,8 +219,6 @@ namespace UnityEngine
             get { return own ?? (own = new Mesh()); }
             set { own = value; }
         }
-
-        public Mesh sharedMesh { get { return own; } set { own = value; } }
     }
 
     public class TextMesh : Component
@@ -232,13 +229,10 @@ namespace UnityEngine
     public class Collider : Component
     {
         public bool enabled = true;
-        public bool isTrigger;
     }
 
     public class BoxCollider : Collider
     {
-        public Vector3 center;
-        public Vector3 size = Vector3.one;
     }
 
     public class Rigidbody : Component

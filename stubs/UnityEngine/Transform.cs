@@ -44,9 +44,9 @@ namespace UnityEngine
             }
             bool isActive = gameObject.activeInHierarchy;
             if (wasActive && !isActive)
-                gameObject.ForEachInHierarchy(true, c => c.OnLeftHierarchy());
+                gameObject.ForEachInHierarchy(c => c.OnLeftHierarchy());
             else if (!wasActive && isActive)
-                gameObject.ForEachInHierarchy(true, c => c.OnEnteredHierarchy());
+                gameObject.ForEachInHierarchy(c => c.OnEnteredHierarchy());
         }
 
         static float Div(float a, float b)
@@ -94,10 +94,6 @@ namespace UnityEngine
         }
 
         public Vector3 forward { get { return rotation * Vector3.forward; } }
-        public Vector3 up { get { return rotation * Vector3.up; } }
-        public Vector3 right { get { return rotation * Vector3.right; } }
-
-        public Transform root { get { return parentTransform == null ? this : parentTransform.root; } }
         public int childCount { get { return children.Count; } }
 
         public Transform GetChild(int index)
@@ -128,22 +124,12 @@ namespace UnityEngine
             return rotation * d;
         }
 
-        public Vector3 InverseTransformDirection(Vector3 d)
-        {
-            return Quaternion.Inverse(rotation) * d;
-        }
-
         public void Rotate(Vector3 eulers, Space relativeTo = Space.Self)
         {
             if (relativeTo == Space.Self)
                 localRotation = localRotation * Quaternion.Euler(eulers);
             else
                 rotation = Quaternion.Euler(eulers) * rotation;
-        }
-
-        public void Rotate(float x, float y, float z, Space relativeTo = Space.Self)
-        {
-            Rotate(new Vector3(x, y, z), relativeTo);
         }
 
         public void Translate(Vector3 translation, Space relativeTo = Space.Self)
@@ -154,16 +140,6 @@ namespace UnityEngine
         public void Translate(float x, float y, float z, Space relativeTo = Space.Self)
         {
             Translate(new Vector3(x, y, z), relativeTo);
-        }
-
-        public void LookAt(Vector3 worldPosition)
-        {
-            rotation = Quaternion.LookRotation(worldPosition - position, Vector3.up);
-        }
-
-        public void LookAt(Transform target)
-        {
-            LookAt(target.position);
         }
     }
 }
