@@ -41,42 +41,9 @@ namespace UnityEngine
     {
         Keyframe[] curveKeys;
 
-        public WrapMode preWrapMode { get; set; }
-        public WrapMode postWrapMode { get; set; }
-
         public AnimationCurve(params Keyframe[] keys)
         {
-            this.keys = keys;
-        }
-
-        // Copies in and out, so editing a returned array does not change the curve until it is assigned back.
-        public Keyframe[] keys
-        {
-            get { return (Keyframe[])curveKeys.Clone(); }
-            set { curveKeys = (value ?? new Keyframe[0]).OrderBy(k => k.time).ToArray(); }
-        }
-
-        public int length { get { return curveKeys.Length; } }
-
-        // Returns the new key's index, or -1 when a key already sits at that time.
-        public int AddKey(float time, float value)
-        {
-            if (curveKeys.Any(k => k.time == time))
-                return -1;
-            var list = curveKeys.ToList();
-            int index = list.TakeWhile(k => k.time < time).Count();
-            list.Insert(index, new Keyframe(time, value));
-            // Smooth tangent from the neighbours, so an added key does not flatten the curve.
-            float tangent = 0f;
-            if (list.Count > 1)
-            {
-                var a = list[Math.Max(index - 1, 0)];
-                var b = list[Math.Min(index + 1, list.Count - 1)];
-                tangent = b.time == a.time ? 0f : (b.value - a.value) / (b.time - a.time);
-            }
-            list[index] = new Keyframe(time, value, tangent, tangent);
-            curveKeys = list.ToArray();
-            return index;
+            curveKeys = (keys ?? new Keyframe[0]).OrderBy(k => k.time).ToArray();
         }
 
         public float Evaluate(float time)
@@ -87,11 +54,7 @@ namespace UnityEngine
             if (n == 1)
                 return curveKeys[0].value;
             float first = curveKeys[0].time, last = curveKeys[n - 1].time;
-            if (time < first)
-                time = Wrap(time, first, last, preWrapMode);
-            else if (time > last)
-                time = Wrap(time, first, last, postWrapMode);
-            // Exact end values past the ends, which callers compare with ==.
+            // Clamped: exact end values past the ends, which callers compare with ==.
             if (time <= first)
                 return curveKeys[0].value;
             if (time >= last)
@@ -103,32 +66,9 @@ namespace UnityEngine
             float dt = k1.time - k0.time;
             if (dt <= 0f)
                 return k1.value;
-            // An infinite tangent means a stepped key.
-            if (float.IsInfinity(k0.outTangent) || float.IsInfinity(k1.inTangent))
-                return k0.value;
             float s = (time - k0.time) / dt, s2 = s * s, s3 = s2 * s;
             return (2f * s3 - 3f * s2 + 1f) * k0.value + (s3 - 2f * s2 + s) * dt * k0.outTangent
                 + (-2f * s3 + 3f * s2) * k1.value + (s3 - s2) * dt * k1.inTangent;
-        }
-
-        static float Wrap(float time, float first, float last, WrapMode mode)
-        {
-            float span = last - first;
-            if (span <= 0f)
-                return time;
-            if (mode == WrapMode.Loop)
-            {
-                float t = (time - first) % span;
-                return first + (t < 0f ? t + span : t);
-            }
-            if (mode == WrapMode.PingPong)
-            {
-                float t = (time - first) % (2f * span);
-                if (t < 0f)
-                    t += 2f * span;
-                return first + (t > span ? 2f * span - t : t);
-            }
-            return time;
         }
 
         public static AnimationCurve Linear(float timeStart, float valueStart, float timeEnd, float valueEnd)
@@ -137,10 +77,6 @@ namespace UnityEngine
             return new AnimationCurve(new Keyframe(timeStart, valueStart, 0f, slope), new Keyframe(timeEnd, valueEnd, slope, 0f));
         }
 
-        public static AnimationCurve EaseInOut(float timeStart, float valueStart, float timeEnd, float valueEnd)
-        {
-            return new AnimationCurve(new Keyframe(timeStart, valueStart, 0f, 0f), new Keyframe(timeEnd, valueEnd, 0f, 0f));
-        }
     }
 
     public class AnimationClip : Object
@@ -215,17 +151,6 @@ namespace UnityEngine
         {
             var s = this[name];
             return s != null && s.enabled;
-        }
-
-        public AnimationClip GetClip(string name)
-        {
-            var s = this[name];
-            return s == null ? null : s.clip;
-        }
-
-        public int GetClipCount()
-        {
-            return states.Count;
         }
 
         public bool Play()
@@ -548,7 +473,6 @@ namespace UnityEngine
     {
         public AudioClip clip { get; set; }
         public bool isPlaying { get; private set; }
-        public float volume { get; set; } = 1f;
         public bool loop { get; set; }
 
         public void Play() { isPlaying = clip != null; }

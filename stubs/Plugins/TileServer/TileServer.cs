@@ -6,7 +6,6 @@ using System.IO;
 using System.IO.Compression;
 using System.Net;
 using System.Net.Sockets;
-using System.Threading;
 using System.Threading.Tasks;
 
 public class TileServer
@@ -14,11 +13,8 @@ public class TileServer
     static readonly byte[] blank = BlankPng(256, 256);
 
     HttpListener listener;
-    int requests;
 
     public string Url { get; private set; }
-    /// Requests answered so far, found tiles or not.
-    public int Requests { get { return Volatile.Read(ref requests); } }
 
     /// Listens on a free port of 127.0.0.1 and returns the base URL, e.g. http://127.0.0.1:5000/.
     public string Start()
@@ -61,7 +57,6 @@ public class TileServer
             HttpListenerContext context;
             try { context = await l.GetContextAsync(); }
             catch (Exception) { return; }
-            Interlocked.Increment(ref requests);
             try { Answer(context); }
             catch (Exception) { }
         }
