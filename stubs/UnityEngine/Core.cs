@@ -159,7 +159,6 @@ namespace UnityEngine
         public AudioSource audio { get { return GetComponent<AudioSource>(); } }
         public Animation animation { get { return GetComponent<Animation>(); } }
         public Collider collider { get { return GetComponent<Collider>(); } }
-        public Rigidbody rigidbody { get { return GetComponent<Rigidbody>(); } }
 
         public void SetActive(bool value)
         {
@@ -334,7 +333,6 @@ namespace UnityEngine
         public AudioSource audio { get { return gameObject.audio; } }
         public Animation animation { get { return gameObject.animation; } }
         public Collider collider { get { return gameObject.collider; } }
-        public Rigidbody rigidbody { get { return gameObject.rigidbody; } }
 
         public T GetComponent<T>() where T : class { return gameObject.GetComponent<T>(); }
         public Component GetComponent(Type type) { return gameObject.GetComponent(type); }

@@ -7,7 +7,6 @@ namespace UnityEngine
     public class GUIStyleState
     {
         public Texture2D background;
-        public Color textColor = Color.black;
     }
 
     public class GUIStyle

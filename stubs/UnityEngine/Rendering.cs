@@ -144,12 +144,6 @@ namespace UnityEngine
 
         public bool enabled = true;
 
-        public Material sharedMaterial
-        {
-            get { return own ?? shared; }
-            set { shared = value; own = null; }
-        }
-
         /// Gives this renderer its own copy of its material the first time it is read.
         public Material material
         {
