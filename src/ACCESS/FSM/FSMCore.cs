@@ -134,6 +134,10 @@ namespace ACCESS.FSM
 
     public static void ClearAllStates()
     {
+      if(!_init)
+      {
+        Init();
+      }
       Clear();
     }
 
