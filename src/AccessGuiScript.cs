@@ -3,7 +3,8 @@ using System.Collections.Generic;
 
 /// <summary>
 /// The root of a layout GUI. It parses its tree when it wakes; each frame it finds the topmost
-/// element under the pointer and drives the pointer handlers on it.
+/// element under the pointer, drives press and the interaction states on it, and drives drag,
+/// release and click on the element that was pressed, as Unity's mouse messages go.
 /// </summary>
 public class AccessGuiScript : AccessLayoutScript {
 	public Camera guiCamera;
@@ -74,13 +75,13 @@ public class AccessGuiScript : AccessLayoutScript {
 			Fire<AccessOnPress>(hit);
 		}
 		else if (AccessInputManager.GetMouseButton(0) && pointer != lastPointer) {
-			Fire<AccessOnMouseDrag>(hit);
+			Fire<AccessOnMouseDrag>(pressed);
 		}
 		bool released = AccessInputManager.GetMouseButtonUp(0);
 		if (released) {
-			Fire<AccessOnRelease>(hit);
-			if (hit != null && hit == pressed)
-				Fire<AccessOnClick>(hit);
+			Fire<AccessOnRelease>(pressed);
+			// AccessOnClick's own isOver check decides whether the release is a click.
+			Fire<AccessOnClick>(pressed);
 			pressed = null;
 		}
 		lastPointer = pointer;

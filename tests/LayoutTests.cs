@@ -59,6 +59,27 @@ public class LayoutTests : Scene
     }
 
     [Fact]
+    public void DragReleaseAndClickGoToThePressedElement()
+    {
+        var ok = Inactive("ok", root.transform);
+        ok.AddComponent<AccessLayoutScript>().rect = new Rect(100, 100, 100, 50);
+        var cancel = Inactive("cancel", root.transform);
+        cancel.AddComponent<AccessLayoutScript>().rect = new Rect(300, 100, 100, 50);
+        var okCalls = new[] { Add<AccessOnMouseDrag>(ok), Add<AccessOnRelease>(ok), Add<AccessOnClick>(ok) };
+        var cancelCalls = new[] { Add<AccessOnPress>(cancel), Add<AccessOnMouseDrag>(cancel), Add<AccessOnRelease>(cancel), Add<AccessOnClick>(cancel) };
+        ok.SetActive(true);
+        cancel.SetActive(true);
+        root.gameObject.SetActive(true);
+
+        Pointer(150, 120, true);
+        Pointer(350, 120, true);
+        Pointer(350, 120, false);
+
+        Assert.Equal(new[] { 1, 1, 0 }, System.Array.ConvertAll(okCalls, r => r.calls.Count));
+        Assert.All(cancelCalls, r => Assert.Empty(r.calls));
+    }
+
+    [Fact]
     public void SetTextActionShowsTheTextItIsFiredWith()
     {
         var go = Inactive("label", root.transform);
