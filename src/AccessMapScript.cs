@@ -341,7 +341,9 @@ public class AccessMapScript : AccessLayoutScript {
 		long lngCenterTmp = centerPoint.X - (int)(Mathf.Round(scrollArea.transform.localPosition.x / moveDelta.x));
 		GMap.NET.GPoint centerPointChanged = new GMap.NET.GPoint(lngCenterTmp, centerPoint.Y + (int)Mathf.Round(scrollArea.transform.localPosition.y / moveDelta.y));
 
-		GMap.NET.PointLatLng centerLatLngNow = mapDownloader.Projection.FromPixelToLatLng(centerPointChanged, zoom);
+		// The projection of the provider still shown: in the frame of a provider switch the
+		// downloader's is already the new one.
+		GMap.NET.PointLatLng centerLatLngNow = AccessMapProviders.MapProvider.Get(mapProviderType).Projection.FromPixelToLatLng(centerPointChanged, zoom);
 		centerLocation.Lat = centerLatLngNow.Lat;
 		centerLocation.Lng = centerLatLngNow.Lng;
 
@@ -489,6 +491,7 @@ public class AccessMapScript : AccessLayoutScript {
 				// A provider change discards every tile and zoom object and rebuilds the current
 				// level around the same geographic centre.
 				centerPoint = mapDownloader.Projection.FromLatLngToPixel(centerLatLngNow, zoom);
+				centerPointChanged = centerPoint;
 				DestroyTileObjects();
 				zoomObj = CreateZoomObj();
 

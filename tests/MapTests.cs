@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading;
 using AccessMaps;
 using UnityEngine;
@@ -126,6 +127,12 @@ public class MapTests : Scene, IDisposable
         Assert.Equal(40, added.Count);
         Assert.Equal(20, added.FindAll(t => t.Type == MapProviderType.YandexMapsSatellite).Count);
         Assert.Equal(40, map.GetZoomObject(10).transform.childCount);
+        // Yandex projects otherwise than Google: the same place stays in the middle, with its tile rows.
+        Assert.Equal(55.75, map.centerLocation.Lat, 2);
+        Assert.Equal(37.62, map.centerLocation.Lng, 2);
+        Assert.True((map.CoordsScreenFromGeo(new Location(55.75, 37.62)) - new Vector2(512, 384)).magnitude < 2);
+        var centre = downloader.Projection.FromLatLngToPixel(55.75, 37.62, 10);
+        Assert.Equal(((centre.Y - 384) / 256, (centre.Y + 384) / 256), (added.Min(t => t.Y), added.Max(t => t.Y)));
 
         Application.Quit();
         Frame();
