@@ -38,9 +38,9 @@ public class AccessAction_AddForce : AccessActionBase
 		
 		if ( localForce )
 		{
-			// In local mode the configured vector goes through the body's transform before being
-			// applied.
-			_f = body.transform.InverseTransformPoint ( force );
+			// In local mode the configured vector is in the body's own axes, turned into world axes;
+			// where the body stands does not matter.
+			_f = body.transform.TransformDirection ( force );
 		}
 		body.AddForce ( _f, forceMode );
 	}

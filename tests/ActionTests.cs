@@ -126,8 +126,8 @@ public class ActionTests : Scene
         Assert.False(target.IsSleeping());
         Assert.True(target.isKinematic);
         Assert.False(target.useGravity);
-        // The local force goes through the body's inverse rotation: forward turns to left.
-        Assert.True(target.velocity == new Vector3(-1, 0, 1));
+        // The local force is in the body's axes: its forward, turned 90 degrees about y, is world +x.
+        Assert.True(target.velocity == new Vector3(1, 0, 1));
     }
 
     [Fact]
