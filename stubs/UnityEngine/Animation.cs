@@ -1,6 +1,5 @@
 // Stand-in for the Unity engine: legacy Animation, Animator, animation curves and audio; keeps every value and call so a caller can read it back.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
@@ -81,7 +80,6 @@ namespace UnityEngine
 
     public class AnimationClip : Object
     {
-        public float length { get; set; }
         public WrapMode wrapMode { get; set; }
     }
 
@@ -89,10 +87,7 @@ namespace UnityEngine
 
     public class RuntimeAnimatorController : Object { }
 
-    public class AudioClip : Object
-    {
-        public float length { get; set; }
-    }
+    public class AudioClip : Object { }
 
     public class AnimationState
     {
@@ -100,7 +95,6 @@ namespace UnityEngine
         public AnimationClip clip { get; set; }
         public float weight { get; set; }
         public float time { get; set; }
-        public float speed { get; set; } = 1f;
         public bool enabled { get; set; }
         public int layer { get; set; }
         public WrapMode wrapMode { get; set; }
@@ -111,19 +105,13 @@ namespace UnityEngine
         public int lastFrame { get; set; }
         public bool addLoopFrame { get; set; }
 
-        public float normalizedTime
-        {
-            get { return clip != null && clip.length > 0f ? time / clip.length : 0f; }
-            set { time = value * (clip == null ? 0f : clip.length); }
-        }
-
         internal AnimationState Copy()
         {
             return (AnimationState)MemberwiseClone();
         }
     }
 
-    public class Animation : Behaviour, IEnumerable
+    public class Animation : Behaviour
     {
         List<AnimationState> states = new List<AnimationState>();
 
@@ -141,11 +129,6 @@ namespace UnityEngine
         public bool isPlaying { get { return states.Any(s => s.enabled); } }
 
         public AnimationState this[string name] { get { return states.FirstOrDefault(s => s.name == name); } }
-
-        public IEnumerator GetEnumerator()
-        {
-            return states.ToList().GetEnumerator();
-        }
 
         public bool IsPlaying(string name)
         {
@@ -473,7 +456,6 @@ namespace UnityEngine
     {
         public AudioClip clip { get; set; }
         public bool isPlaying { get; private set; }
-        public bool loop { get; set; }
 
         public void Play() { isPlaying = clip != null; }
         public void Stop() { isPlaying = false; }

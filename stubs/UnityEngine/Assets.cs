@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net.Http;
-using System.Text;
 using System.Text.Json;
 using System.Text.Json.Serialization;
 using System.Text.Json.Serialization.Metadata;
@@ -95,7 +94,7 @@ namespace UnityEngine
     }
 
     /// Fetches an http(s) or file URL in the background; a coroutine may yield it until isDone.
-    public class WWW : IDisposable
+    public class WWW
     {
         static readonly HttpClient client = new HttpClient();
         readonly Task task;
@@ -104,7 +103,6 @@ namespace UnityEngine
         public byte[] bytes { get; private set; }
         public string error { get; private set; }
         public bool isDone { get { return task.IsCompleted; } }
-        public string text { get { return bytes == null ? null : Encoding.UTF8.GetString(bytes); } }
 
         public WWW(string url)
         {
@@ -139,8 +137,6 @@ namespace UnityEngine
                 return tex;
             }
         }
-
-        public void Dispose() { }
     }
 }
 

@@ -137,7 +137,6 @@ namespace UnityEngine
         }
 
         public Transform transform { get { return (Transform)components[0]; } }
-        public GameObject gameObject { get { return this; } }
         public bool activeSelf { get { return active; } }
 
         public bool activeInHierarchy
@@ -158,7 +157,6 @@ namespace UnityEngine
         public Camera camera { get { return GetComponent<Camera>(); } }
         public AudioSource audio { get { return GetComponent<AudioSource>(); } }
         public Animation animation { get { return GetComponent<Animation>(); } }
-        public Collider collider { get { return GetComponent<Collider>(); } }
 
         public void SetActive(bool value)
         {
@@ -190,9 +188,8 @@ namespace UnityEngine
         public Component AddComponent(Type type)
         {
             foreach (RequireComponent req in type.GetCustomAttributes(typeof(RequireComponent), true))
-                foreach (var t in new[] { req.m_Type0, req.m_Type1 })
-                    if (t != null && GetComponent(t) == null)
-                        AddComponent(t.IsAbstract || t == typeof(Collider) ? typeof(BoxCollider) : t);
+                if (GetComponent(req.m_Type0) == null)
+                    AddComponent(req.m_Type0.IsAbstract || req.m_Type0 == typeof(Collider) ? typeof(BoxCollider) : req.m_Type0);
             var c = (Component)Activator.CreateInstance(type, true);
             c.gameObject = this;
             c.name = name;
@@ -326,20 +323,15 @@ namespace UnityEngine
     {
         public GameObject gameObject { get; internal set; }
         public Transform transform { get { return gameObject.transform; } }
-        public string tag { get { return gameObject.tag; } set { gameObject.tag = value; } }
 
         public Renderer renderer { get { return gameObject.renderer; } }
-        public Camera camera { get { return gameObject.camera; } }
         public AudioSource audio { get { return gameObject.audio; } }
         public Animation animation { get { return gameObject.animation; } }
-        public Collider collider { get { return gameObject.collider; } }
 
         public T GetComponent<T>() where T : class { return gameObject.GetComponent<T>(); }
-        public Component GetComponent(Type type) { return gameObject.GetComponent(type); }
         public T[] GetComponents<T>() where T : class { return gameObject.GetComponents<T>(); }
         public T GetComponentInChildren<T>() where T : class { return gameObject.GetComponentInChildren<T>(); }
         public T[] GetComponentsInChildren<T>(bool includeInactive = false) where T : class { return gameObject.GetComponentsInChildren<T>(includeInactive); }
-        public void SendMessage(string methodName, object value = null) { gameObject.SendMessage(methodName, value); }
 
         internal virtual void OnEnteredHierarchy() { }
         internal virtual void OnLeftHierarchy() { }
@@ -579,10 +571,8 @@ namespace UnityEngine
     public sealed class RequireComponent : Attribute
     {
         public Type m_Type0;
-        public Type m_Type1;
 
         public RequireComponent(Type requiredComponent) { m_Type0 = requiredComponent; }
-        public RequireComponent(Type requiredComponent, Type requiredComponent2) { m_Type0 = requiredComponent; m_Type1 = requiredComponent2; }
     }
 
     [AttributeUsage(AttributeTargets.Class)]

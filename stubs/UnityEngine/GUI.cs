@@ -18,8 +18,6 @@ namespace UnityEngine
     {
         public string text;
 
-        public GUIContent() : this(string.Empty) { }
-
         public GUIContent(string text)
         {
             this.text = text;
@@ -28,7 +26,6 @@ namespace UnityEngine
 
     public class GUISkin : ScriptableObject
     {
-        public GUIStyle box = new GUIStyle();
         public GUIStyle button = new GUIStyle();
         public GUIStyle window = new GUIStyle();
     }
