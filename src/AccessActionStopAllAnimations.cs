@@ -27,7 +27,7 @@ public class AccessActionStopAllAnimations : AccessActionBase
 		}
 		else
 		{
-			_animations = new Animation[]{ handler.GetComponent<Animation> () };
+			_animations = handler.GetComponents<Animation> ();
 		}
 	}
 	

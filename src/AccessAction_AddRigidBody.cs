@@ -31,13 +31,13 @@ public class AccessAction_AddRigidBody : AccessActionBase
 	}
 	
 	/// <summary>
-	/// The fields are copied only when the body is created; editing them later does not reach a
-	/// body already added.
+	/// The fields are copied on each call, to the body added the first time.
 	/// </summary>
 	public override void DoAction ( params object[] data)
 	{
-		// Each call adds a component to the handler's object rather than reusing one.
-		Rigidbody body = gameBody.AddComponent<Rigidbody>();
+		// An object holds one Rigidbody at most: a second AddComponent gives none.
+		Rigidbody body = gameBody.GetComponent<Rigidbody>();
+		if ( body == null ) body = gameBody.AddComponent<Rigidbody>();
 		
 		body.mass = mass;
 		body.drag= drag;

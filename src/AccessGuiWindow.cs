@@ -24,6 +24,9 @@ public class AccessGuiWindow : AccessEventHandler
 
 	void OnGUI()
 	{
+		if(!executeInEditMode && !Application.isPlaying)
+			return;
+		
 		// The current skin is saved so that a custom skin applies only to this window and is
 		// restored afterwards.
 		GUISkin oldSkin = GUI.skin;

@@ -121,6 +121,15 @@ public class AccessMapScript : AccessLayoutScript {
 		tileObjs.Remove(tile);
 	}
 
+	// With scrolling off there is no scroll panel: the map itself is the panel and never scrolls.
+	Vector3 scrollOffset {
+		get { return scrollArea != null ? scrollArea.transform.localPosition : Vector3.zero; }
+	}
+
+	Transform panel {
+		get { return scrollPanel != null ? scrollPanel.transform : transform; }
+	}
+
 	bool CheckTileObj(MapTile tile) {
 		return tileObjs.ContainsKey(tile);
 	}
@@ -262,8 +271,8 @@ public class AccessMapScript : AccessLayoutScript {
 		// scroll offset in pixels. The world y axis is up and pixel y is down, so the y terms are
 		// subtracted the other way round.
 		GMap.NET.GPoint centerMapPoint = new GMap.NET.GPoint(centerPoint.X -
-			(int)Mathf.Round(scrollArea.transform.localPosition.x / guiScript.ratioScreenToWorld.x),
-			centerPoint.Y + (int)Mathf.Round(scrollArea.transform.localPosition.y / guiScript.ratioScreenToWorld.y));
+			(int)Mathf.Round(scrollOffset.x / guiScript.ratioScreenToWorld.x),
+			centerPoint.Y + (int)Mathf.Round(scrollOffset.y / guiScript.ratioScreenToWorld.y));
 		GMap.NET.GPoint offsetMapPoint = new GMap.NET.GPoint(centerMapPoint.X + (int)screenOffset.x, centerMapPoint.Y - (int)screenOffset.y);
 
 		return mapDownloader.Projection.FromPixelToLatLng(offsetMapPoint, zoom);
@@ -273,11 +282,11 @@ public class AccessMapScript : AccessLayoutScript {
 		GMap.NET.GPoint mapPoint = mapDownloader.Projection.FromLatLngToPixel(latLng, zoom);
 
 		GMap.NET.GPoint centerMapPoint = new GMap.NET.GPoint(centerPoint.X -
-			(int)Mathf.Round(scrollArea.transform.localPosition.x / guiScript.ratioScreenToWorld.x),
-			centerPoint.Y + (int)Mathf.Round(scrollArea.transform.localPosition.y / guiScript.ratioScreenToWorld.y));
+			(int)Mathf.Round(scrollOffset.x / guiScript.ratioScreenToWorld.x),
+			centerPoint.Y + (int)Mathf.Round(scrollOffset.y / guiScript.ratioScreenToWorld.y));
 
-		Vector2 Returned = new Vector2(scrollPanel.transform.position.x + (mapPoint.X - centerMapPoint.X) * guiScript.ratioScreenToWorld.x,
-			scrollPanel.transform.position.y + (centerMapPoint.Y - mapPoint.Y) * guiScript.ratioScreenToWorld.y);
+		Vector2 Returned = new Vector2(panel.position.x + (mapPoint.X - centerMapPoint.X) * guiScript.ratioScreenToWorld.x,
+			panel.position.y + (centerMapPoint.Y - mapPoint.Y) * guiScript.ratioScreenToWorld.y);
 
 		return Returned;
 	}
@@ -294,8 +303,8 @@ public class AccessMapScript : AccessLayoutScript {
 		GMap.NET.GPoint mapPoint = mapDownloader.Projection.FromLatLngToPixel(loc.Lat, loc.Lng, zoom);
 
 		GMap.NET.GPoint centerMapPoint = new GMap.NET.GPoint(centerPoint.X -
-			(int)Mathf.Round(scrollArea.transform.localPosition.x / guiScript.ratioScreenToWorld.x),
-			centerPoint.Y + (int)Mathf.Round(scrollArea.transform.localPosition.y / guiScript.ratioScreenToWorld.y));
+			(int)Mathf.Round(scrollOffset.x / guiScript.ratioScreenToWorld.x),
+			centerPoint.Y + (int)Mathf.Round(scrollOffset.y / guiScript.ratioScreenToWorld.y));
 
 		Vector2 posOnPixel = new Vector2((mapPoint.X - centerMapPoint.X), (centerMapPoint.Y - mapPoint.Y));
 
@@ -303,8 +312,8 @@ public class AccessMapScript : AccessLayoutScript {
 	}
 
 	public Location CoordsGeoFromWorld(Vector2 worldPos) {
-		Vector2 posOnPixel = new Vector2((worldPos.x - scrollPanel.transform.position.x) / guiScript.ratioScreenToWorld.x,
-			(worldPos.y - scrollPanel.transform.position.y) / guiScript.ratioScreenToWorld.y);
+		Vector2 posOnPixel = new Vector2((worldPos.x - panel.position.x) / guiScript.ratioScreenToWorld.x,
+			(worldPos.y - panel.position.y) / guiScript.ratioScreenToWorld.y);
 		GMap.NET.PointLatLng latLng = GetLatLng(posOnPixel, zoom);
 		return new Location(latLng.Lat, latLng.Lng);
 	}
@@ -338,8 +347,8 @@ public class AccessMapScript : AccessLayoutScript {
 		var moveDelta = guiScript.ratioScreenToWorld;
 
 		// Location update
-		long lngCenterTmp = centerPoint.X - (int)(Mathf.Round(scrollArea.transform.localPosition.x / moveDelta.x));
-		GMap.NET.GPoint centerPointChanged = new GMap.NET.GPoint(lngCenterTmp, centerPoint.Y + (int)Mathf.Round(scrollArea.transform.localPosition.y / moveDelta.y));
+		long lngCenterTmp = centerPoint.X - (int)(Mathf.Round(scrollOffset.x / moveDelta.x));
+		GMap.NET.GPoint centerPointChanged = new GMap.NET.GPoint(lngCenterTmp, centerPoint.Y + (int)Mathf.Round(scrollOffset.y / moveDelta.y));
 
 		// The projection of the provider still shown: in the frame of a provider switch the
 		// downloader's is already the new one.
@@ -540,8 +549,12 @@ public class AccessMapScript : AccessLayoutScript {
 				MapTile tile = tileTexture.Tile;
 				Texture2D texture = tileTexture.Texture;
 
-				// Check zoom level
-				if(tile.Zoom != zoom) {
+				// Check zoom level, and that the tile is still awaited: an eviction or a provider
+				// change since its request dropped it, and an unshown texture is freed here.
+				if(tile.Zoom != zoom || tileObjs.ContainsKey(tile) == false) {
+					if(mapDownloader.cacheTextures == false) {
+						Destroy(texture);
+					}
 					continue;
 				}
 

@@ -17,6 +17,8 @@ public class AccessOnGui : AccessEventHandler
 	/// </summary>
 	void OnGUI()
 	{
+		if(!executeInEditMode && !Application.isPlaying)
+			return;
 		OnEvent();
 	}
 }

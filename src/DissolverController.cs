@@ -56,8 +56,8 @@ public class DissolverController : MonoBehaviour
 
     public void SetFloorFromUISlider()
     {
-        // Converts the step count into the highest index. With 8 steps, a value of 0.5 gives
-        // (int)(0.5 * 7) = 3.
+        // Converts the step count into the highest index. With 8 steps, a value of 3/7 gives
+        // floor 3.
         SetFloor(FloorSlider.value, FloorSlider.numberOfSteps - 1);
     }
     
@@ -73,8 +73,8 @@ public class DissolverController : MonoBehaviour
             Debug.LogError("Can't set floor with steps = 0!");
             return ;
         }
-        // The cast truncates, so only a value of exactly 1 reaches the top index.
-        SetFloor((int)(inputValue * steps));
+        // Rounded, as a slider step times the steps may come out just under a whole number.
+        SetFloor((int)Mathf.Round(inputValue * steps));
     }
 
 	private void setFloorFSM(int level)

@@ -17,7 +17,7 @@ public class VideoPlayback : MonoBehaviour
 	
 	private void Update()
 	{		
-		foreach ( var gameObject in MenuGameObjects.Where(menuGameObject => menuGameObject.activeSelf).Where(menuGameObject => (_video.CurrentState == VideoPlayerHelper.MediaState.REACHED_END)))
+		foreach ( var gameObject in MenuGameObjects.Where(menuGameObject => !menuGameObject.activeSelf).Where(menuGameObject => (_video.CurrentState == VideoPlayerHelper.MediaState.REACHED_END)))
 		{
 			gameObject.SetActive(true);
 		}

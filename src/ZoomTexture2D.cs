@@ -37,7 +37,7 @@ public class ZoomTexture2D : MonoBehaviour
 				speedTouch1 = Input.GetTouch (1).deltaPosition.magnitude / Input.GetTouch (1).deltaTime;
         
         // With varianceInDistances 5, the gap must shrink by at least 4 pixels to enlarge the
-        // size. Any other change, even a 2-pixel shrink, reduces it.
+        // size, and grow by at least 4 pixels to reduce it.
         if ((touchDelta + varianceInDistances <= 1)
           && speedTouch0 > minPinchSpeed && speedTouch1 > minPinchSpeed) {
 			
@@ -52,7 +52,7 @@ public class ZoomTexture2D : MonoBehaviour
 				}
         }
 
-        if ((touchDelta + varianceInDistances > 1 )
+        if ((touchDelta - varianceInDistances >= -1 )
           && speedTouch0 > minPinchSpeed && speedTouch1 > minPinchSpeed) {
 				
           		if(selectedCamera.orthographicSize>editZoomAfter){

@@ -87,9 +87,9 @@ public class zoomTexture : MonoBehaviour {
 				}
 			}
 			
-			// Any other change, including a slight pinch in, shrinks the size; the two branches
-			// never both run.
-			if(touchDelta + varianceInDistances > 1 && speedTouch0 > minPinchSpeed && speedTouch1 > minPinchSpeed)
+			// Pinch out: fingers spread by at least 4 pixels shrinks the size, zooming in; a smaller
+			// change of the gap either way does nothing.
+			if(touchDelta - varianceInDistances >= -1 && speedTouch0 > minPinchSpeed && speedTouch1 > minPinchSpeed)
 			{
 				if(selectedCamera.orthographicSize > editZoomAfter)
 				{

@@ -60,6 +60,13 @@ public class ActionTests : Scene
         all.DoAction();
         Assert.False(own.isPlaying);
         Assert.False(child.isPlaying);
+
+        // A handler with no Animation of its own: nothing to stop, and no throw.
+        var bare = Inactive("bare").AddComponent<AccessOnTimer>();
+        var none = bare.gameObject.AddComponent<AccessActionStopAllAnimations>();
+        none.inChildrens = false;
+        none.InitInRuntime(bare);
+        none.DoAction();
     }
 
     [Fact]
@@ -99,6 +106,9 @@ public class ActionTests : Scene
         h1.OnEvent();
         var body = h1.GetComponent<Rigidbody>();
         Assert.Equal((3f, true, RigidbodyConstraints.FreezeRotation), (body.mass, body.useGravity, body.constraints));
+        add.mass = 4; // fired again: the body already there takes the new settings
+        h1.OnEvent();
+        Assert.Equal((1, 4f), (h1.GetComponents<Rigidbody>().Length, body.mass));
 
         var go = Inactive("body");
         var target = go.AddComponent<Rigidbody>();

@@ -273,6 +273,8 @@ public class EngineScriptTests : Scene
 
         Pinch(apart: false); // closing fingers enlarge the size, 0.06 a frame above editZoomAfter
         Near(20.06f, cam.orthographicSize);
+        Touching(0.02f, T(110, 100, 10, 0), T(310, 100, 10, 0)); // two fingers dragged at one gap: no zoom
+        Near(20.06f, cam.orthographicSize);
         Pinch(apart: true);
         Near(20, cam.orthographicSize);
         cam.orthographicSize = 89.98f;
@@ -290,6 +292,8 @@ public class EngineScriptTests : Scene
         cam.orthographicSize = 20;
 
         Pinch(apart: false); // speed is halved at Start: 0.03 a frame
+        Near(20.03f, cam.orthographicSize);
+        Touching(0.02f, T(110, 100, 10, 0), T(310, 100, 10, 0)); // two fingers dragged at one gap: no zoom
         Near(20.03f, cam.orthographicSize);
         cam.orthographicSize = 15.01f;
         Pinch(apart: true);

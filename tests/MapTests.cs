@@ -76,6 +76,19 @@ public class MapTests : Scene, IDisposable
     }
 
     [Fact]
+    public void WithoutScrollingTheTilesComeAndTheWheelZooms()
+    {
+        map.isScroll = false;
+        root.gameObject.SetActive(true);
+        Settle();
+        Assert.Equal(20, map.GetZoomObject(10).transform.childCount);
+        Assert.Equal(new Vector2(512, 384), map.CoordsScreenFromGeo(map.centerLocation));
+        Input.SetAxis("Mouse ScrollWheel", 0.1f);
+        Frame();
+        Assert.Equal(11, map.zoom);
+    }
+
+    [Fact]
     public void WheelZoomKeepsThePointUnderTheCursorAndDragPans()
     {
         root.gameObject.SetActive(true);
@@ -108,6 +121,23 @@ public class MapTests : Scene, IDisposable
     }
 
     [Fact]
+    public void TilesArrivingAfterAZoomChangeAreFreed()
+    {
+        root.gameObject.SetActive(true);
+        Frame();
+        var stale = downloader.tileTextureQueue.Select(t => t.Texture).ToList();
+        Input.SetAxis("Mouse ScrollWheel", 0.1f);
+        for (int i = 0; i < 200 && (stale.Count < 20 || stale.Any(t => t != null)); i++)
+        {
+            Frame();
+            stale.AddRange(downloader.tileTextureQueue.Where(t => t.Tile.Zoom == 10).Select(t => t.Texture));
+            Thread.Sleep(5);
+        }
+        Assert.Equal(20, stale.Count);
+        Assert.All(stale, t => Assert.True(t == null));
+    }
+
+    [Fact]
     public void FailedTilesAreAskedAgainAndAProviderChangeRebuilds()
     {
         var dead = new TileServer();
@@ -137,6 +167,20 @@ public class MapTests : Scene, IDisposable
         Application.Quit();
         Frame();
         Assert.Null(map.GetZoomObject(10));
+    }
+
+    [Fact]
+    public void TilesLoadedJustBeforeAProviderChangeAreNotShown()
+    {
+        root.gameObject.SetActive(true);
+        for (int i = 0; i < 200 && downloader.tileTextureQueue.Count == 0; i++)
+        {
+            Thread.Sleep(5);
+            Frame();
+        }
+        downloader.mapProviderType = MapProviderType.YandexMapsHybrid;
+        Settle();
+        Assert.Equal(40, map.GetZoomObject(10).transform.childCount);
     }
 
     [Fact]

@@ -303,5 +303,8 @@ public class ViewerTests : Scene
 
         video.PlayToEnd();
         Assert.All(menus, m => Assert.True(m.activeSelf));
+        menus[0].SetActive(false); // hidden while the video stays at its end: shown again
+        Frame();
+        Assert.True(menus[0].activeSelf);
     }
 }
