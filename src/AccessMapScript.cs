@@ -111,7 +111,7 @@ public class AccessMapScript : AccessLayoutScript {
 		GMap.NET.GPoint p = new GMap.NET.GPoint(sizeScroll.Width / 2, sizeScroll.Height / 2);
 		// Pivot ranges from -1 to 1 across the tile matrix, placing the centre point at the
 		// panel's origin; y is flipped because pixel y grows downward.
-		scrollArea.pivot = new Vector2((float)(centerPoint.X - p.X) / (0.5f * sizeScroll.Width), (float)(p.Y - centerPoint.Y) / (0.5f * sizeScroll.Height));
+		scrollArea.pivot = new Vector2((centerPoint.X - p.X) / (0.5f * sizeScroll.Width), (p.Y - centerPoint.Y) / (0.5f * sizeScroll.Height));
 		scrollArea.transform.localPosition = new Vector3(0, 0, scrollArea.transform.localPosition.z);
 
 		scrollPanel.Recreate();
@@ -237,14 +237,14 @@ public class AccessMapScript : AccessLayoutScript {
 			}
 		}
 
-		GameObject zoomObj = (GameObject)zoomObjs[zoom];
+		GameObject zoomObj = zoomObjs[zoom];
 		Destroy(zoomObj);
 		zoomObjs.Remove(zoom);
 	}
 
 	void DestroyTileObjects() {
 		foreach(KeyValuePair<int, GameObject> item in zoomObjs) {
-			GameObject zoomObj = (GameObject)item.Value;
+			GameObject zoomObj = item.Value;
 
 			foreach(Transform tr in zoomObj.transform) {
 				GameObject tileObj = tr.gameObject;
@@ -285,10 +285,8 @@ public class AccessMapScript : AccessLayoutScript {
 			(int)Mathf.Round(scrollOffset.x / guiScript.ratioScreenToWorld.x),
 			centerPoint.Y + (int)Mathf.Round(scrollOffset.y / guiScript.ratioScreenToWorld.y));
 
-		Vector2 Returned = new Vector2(panel.position.x + (mapPoint.X - centerMapPoint.X) * guiScript.ratioScreenToWorld.x,
+		return new Vector2(panel.position.x + (mapPoint.X - centerMapPoint.X) * guiScript.ratioScreenToWorld.x,
 			panel.position.y + (centerMapPoint.Y - mapPoint.Y) * guiScript.ratioScreenToWorld.y);
-
-		return Returned;
 	}
 
 	//////////////////////////////////////////////////
@@ -347,8 +345,8 @@ public class AccessMapScript : AccessLayoutScript {
 		var moveDelta = guiScript.ratioScreenToWorld;
 
 		// Location update
-		long lngCenterTmp = centerPoint.X - (int)(Mathf.Round(scrollOffset.x / moveDelta.x));
-		GMap.NET.GPoint centerPointChanged = new GMap.NET.GPoint(lngCenterTmp, centerPoint.Y + (int)Mathf.Round(scrollOffset.y / moveDelta.y));
+		GMap.NET.GPoint centerPointChanged = new GMap.NET.GPoint(centerPoint.X - (int)Mathf.Round(scrollOffset.x / moveDelta.x),
+			centerPoint.Y + (int)Mathf.Round(scrollOffset.y / moveDelta.y));
 
 		// The projection of the provider still shown: in the frame of a provider switch the
 		// downloader's is already the new one.
@@ -402,11 +400,11 @@ public class AccessMapScript : AccessLayoutScript {
 
 				// Set zoom transform data
 				centerPointChanged = centerPoint;
-				GMap.NET.GPoint f = mapDownloader.Projection.FromLatLngToPixel(centerLatLngNow, zoom);
+				GMap.NET.GPoint centerPointOld = mapDownloader.Projection.FromLatLngToPixel(centerLatLngNow, zoom);
 				// Pixel distance between the new cursor-anchored centre and the old centre, both
 				// at the new zoom; the transition slides the old layer by this amount as it
 				// scales.
-				zoomOffset = new Vector2(centerPoint.X - f.X, f.Y - centerPoint.Y);
+				zoomOffset = new Vector2(centerPoint.X - centerPointOld.X, centerPointOld.Y - centerPoint.Y);
 
 				if(zoom > zoomChanged) { // Zoom in
 					zoomScale = 2f;
@@ -421,7 +419,6 @@ public class AccessMapScript : AccessLayoutScript {
 				// Set grid delta
 				Transform gridFirst = zoomObj.transform.childCount > 0 ? zoomObj.transform.GetChild(0) : null;
 				if(gridFirst != null) {
-					Vector2 gridDeltaOld = Vector2.zero;
 					if(scrollArea != null) {
 						scrollDelta = new Vector2(scrollArea.transform.localPosition.x / moveDelta.x,
 							scrollArea.transform.localPosition.y / moveDelta.y);
@@ -435,8 +432,8 @@ public class AccessMapScript : AccessLayoutScript {
 					gridDelta = new Vector2((gridFirst.transform.localPosition.x / moveDelta.x + scrollDelta.x) % tileSize.Width,
 						(gridFirst.transform.localPosition.y / moveDelta.y + scrollDelta.y) % tileSize.Height);
 
-					zoomObj.transform.localPosition = new Vector3((gridDeltaOld.x + gridDelta.x) * moveDelta.x,
-						(gridDeltaOld.y + gridDelta.y) * moveDelta.y, -0.002f);
+					zoomObj.transform.localPosition = new Vector3(gridDelta.x * moveDelta.x,
+						gridDelta.y * moveDelta.y, -0.002f);
 
 					// 이동 보정
 					foreach(Transform grid in zoomObj.transform) {
@@ -452,8 +449,7 @@ public class AccessMapScript : AccessLayoutScript {
 
 				// Destroy useless tiles
 				while(zoomQueue.Count > 1) {
-					int zoom2 = zoomQueue.Dequeue();
-					DestroyTileObjects(zoom2);
+					DestroyTileObjects(zoomQueue.Dequeue());
 				}
 
 				zoomObj = CreateZoomObj();
@@ -469,9 +465,8 @@ public class AccessMapScript : AccessLayoutScript {
 
 			// Update object while zoom transition
 			if(isZoomTransition == true) {
-				Vector2 offset = Vector2.zero;
 				zoomTime += Time.deltaTime;
-				float progress = Mathf.Min((float)zoomTime / zoomDuration, 1); // progress = [0, 1]
+				float progress = Mathf.Min(zoomTime / zoomDuration, 1); // progress = [0, 1]
 
 				if(progress == 1f) {
 					isZoomTransition = false;
@@ -489,7 +484,7 @@ public class AccessMapScript : AccessLayoutScript {
 
 				Vector2 gridDeltaInt = new Vector2(Mathf.Round(scale * gridDelta.x - progress * zoomOffset.x),
 					Mathf.Round(scale * gridDelta.y - progress * zoomOffset.y));
-				zoomObjPrev.transform.localPosition = new Vector3((offset.x + gridDeltaInt.x) * moveDelta.x, (offset.y + gridDeltaInt.y) * moveDelta.y, -0.002f);
+				zoomObjPrev.transform.localPosition = new Vector3(gridDeltaInt.x * moveDelta.x, gridDeltaInt.y * moveDelta.y, -0.002f);
 				zoomObjPrev.transform.localScale = new Vector3(scale, scale, scale);
 			}
 
@@ -594,13 +589,13 @@ public class AccessMapScript : AccessLayoutScript {
 				Vector3[] vertices = new Vector3[4] {
 					new Vector3(xMin, yMin), new Vector3(xMin, yMax), new Vector3(xMax, yMax), new Vector3(xMax, yMin)};
 				Vector2[] uv = new Vector2[4] { new Vector2(0, 0), new Vector2(0, 1), new Vector2(1, 1), new Vector2(1, 0) };
-				int[] getTriangles = new int[6] { 0, 1, 2, 2, 3, 0 };
+				int[] triangles = new int[6] { 0, 1, 2, 2, 3, 0 };
 				Color[] colors = new Color[4] {
 					Color.white, Color.white, Color.white, Color.white};
 
 				mesh.vertices = vertices;
 				mesh.uv = uv;
-				mesh.triangles = getTriangles;
+				mesh.triangles = triangles;
 				mesh.colors = colors;
 				mesh.RecalculateNormals();
 				mesh.RecalculateBounds();
