@@ -82,12 +82,12 @@ public class CameraOrbit : MonoBehaviour
     private void rotate(Vector3 inputTranslation)
     {
 
-		var position = transform.TransformDirection(Vector3.up);
+		var cameraUp = transform.TransformDirection(Vector3.up);
         var up = target.transform.TransformDirection(Vector3.up);
 
         // When the camera is upside down relative to the target, horizontal drag is inverted so
         // the model still turns the way the finger moves.
-        if (Vector3.Dot(position, up) < 0)
+        if (Vector3.Dot(cameraUp, up) < 0)
         {
             xsign = -1;
 

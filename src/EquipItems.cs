@@ -17,7 +17,7 @@ public class EquipItems : MonoBehaviour {
             if (ie == null) ie = gameObject.AddComponent<InvEquipment>();
 
             // Integer Random.Range excludes its upper bound, so quality is drawn from 0 to 11.
-            int comps = 12;
+            int qualityLevels = 12;
 
             for (int i = 0, imax = itemIDs.Length; i < imax; ++i)
             {
@@ -27,7 +27,7 @@ public class EquipItems : MonoBehaviour {
                 if (baseItem != null)
                 {
                     InvGameItem gameItem = new InvGameItem(id, baseItem);
-                    gameItem.quality = (InvGameItem.Quality)UnityEngine.Random.Range(0, comps);
+                    gameItem.quality = (InvGameItem.Quality)UnityEngine.Random.Range(0, qualityLevels);
                     gameItem.itemLevel = NGUITools.RandomRange(baseItem.minItemLevel, baseItem.maxItemLevel);
                     ie.Equip(gameItem);
                 }

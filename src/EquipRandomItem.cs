@@ -10,7 +10,7 @@ public class EquipRandomItem : MonoBehaviour {
         if (equipment == null) return;
         var items = InvDatabase.list[0].items;
         if (items.Count == 0) return;
-        int comps = 12;
+        int qualityLevels = 12;
 
         // Integer Random.Range never returns Count. The drawn index into the first database is
         // also used as the item ID.
@@ -18,7 +18,7 @@ public class EquipRandomItem : MonoBehaviour {
         InvBaseItem baseItem = items[baseItemID];
 
         InvGameItem gameItem = new InvGameItem(baseItemID, baseItem);
-        gameItem.quality = (InvGameItem.Quality)UnityEngine.Random.Range(0, comps);
+        gameItem.quality = (InvGameItem.Quality)UnityEngine.Random.Range(0, qualityLevels);
         gameItem.itemLevel = NGUITools.RandomRange(baseItem.minItemLevel, baseItem.maxItemLevel);
         equipment.Equip(gameItem);
     }

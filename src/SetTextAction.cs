@@ -18,7 +18,7 @@ public class SetTextAction : AccessActionBase
 				
 		if ( _call[0] is string )
 		{
-			SetTextInLabel ( (string)_call[0] as string );
+			SetTextInLabel ( (string)_call[0] );
 		}
 	}
 	#endregion
